@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using Autodesk.Pelvotor.Api.Interop.ComApiDynamic;
+
+namespace Autodesk.Pelvotor.Api.Interop.ComApiDynamicAx
+{
+	#region Event _InwControlEvents_OnEnableUserNavModeExEvent
+
+	/// <summary>
+	/// Same as the bool form, except that display_name and bEnable on e are objects.
+	/// </summary>
+	public delegate void _InwControlEvents_OnEnableUserNavModeExEventHandler(object sender, _InwControlEvents_OnEnableUserNavModeExEvent e);
+
+	#endregion
+
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using Autodesk.Pelvotor.Api.Interop.ComApiDynamic;
+
+namespace Autodesk.Pelvotor.Api.Interop.ComApiDynamicAx
+{
+	#region Event _InwControlEvents_OnLButtonUpEvent
+
+	/// <summary>
+	/// e carries the flags and coordinates exactly as the viewer passed them.
+	/// </summary>
+	public delegate void _InwControlEvents_OnLButtonUpEventHandler(object sender, _InwControlEvents_OnLButtonUpEvent e);
+
+	#endregion
+
+}

@@ -1,0 +1,39 @@
+using System.Windows.Forms;
+
+
+namespace BriviRel
+{
+   unsafe class StautsProgressBar : ProgressBar
+   {
+      public void SetValue(int val)
+      {
+         this.Value = val;
+      }
+   }
+   unsafe class ProgressLabel : Label
+   {
+      public void SetText(string str)
+      {
+         this.Text = str;
+      }
+   }
+
+   /// <summary>
+   /// Holds the progress state pointer without owning it; it never frees the state.
+   /// </summary>
+   unsafe class ProgressForm : Form
+   {
+      ProgressState* m_state;
+      public ProgressState* State
+      {
+         set
+         {
+            m_state = value;
+         }
+      }
+      public void SetText(string str)
+      {
+         this.Text = str;
+      }
+   }
+}
