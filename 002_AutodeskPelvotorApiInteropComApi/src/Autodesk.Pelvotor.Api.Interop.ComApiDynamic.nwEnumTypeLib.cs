@@ -355,4 +355,37 @@ namespace Autodesk.Pelvotor.Api.Interop.ComApiDynamic
         eCOLOR = 0x2,
         eTEX_COORD = 0x4
     }
+
+    public enum nwEAnimCmdFlags
+    {
+    }
+
+    public enum nwEAnimationCmd
+    {
+    }
+
+    public enum nwEFileAsType
+    {
+    }
+
+    public enum nwENavigationMode
+    {
+    }
+
+    public enum nwEFileError
+    {
+        eFile_OK,
+        eFile_INVALIDPATH = 3,
+        eFile_NOTFOUND = 4,
+        eFile_CANTRESOLVE = 9,
+        eFile_UPGRADED = 10,
+        eFile_INVALIDVER = 11
+    }
+
+    public enum nwESecurityError
+    {
+        eSecurity_NO_LICENCE = 2,
+        eSecurity_OUT_OF_DATE = 3,
+        eSecurity_VIEW_ONLY_NO_LICENCE = 5
+    }
 }

@@ -13,6 +13,128 @@ namespace Autodesk.Pelvotor.Api.Interop.ComApiDynamic
     [ComSourceInterfaces("Autodesk.Pelvotor.Api.Interop.ComApiDynamic._InwControlEvents\0\0")]
 	public class nwVerIndependentControlClass : InwControl5, nwVerIndependentControl, _InwControlEvents_Event
 	{
+		[DispId(1)]
+		public virtual extern bool ShowProgress
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(2)]
+		public virtual extern string _State
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(3)]
+		public virtual extern string LocalisationCode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(4)]
+		public virtual extern string SecurityCertificate
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(5)]
+		public virtual extern string SRC
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610743819)]
+		public virtual extern InwOpState State
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(1610743820)]
+		public virtual extern bool HighlightSelection
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610743822)]
+		public virtual extern nwENavigationMode NavigationMode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610743824)]
+		public virtual extern nwESelectionBehaviour SelectionBehaviour
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610743826)]
+		public virtual extern bool UserModeSelection
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610809344)]
+		public virtual extern bool AutoSetFocusMode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610809348)]
+		public virtual extern InwOpState APIState
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(1610940416)]
+		public virtual extern bool ForceEvents
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1611005952)]
+		public virtual extern string ProgressMsg
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
 		/// <summary>
 		/// VARIANT in and out, so any argument and result shapes are decided by the native side.
 		/// </summary>

@@ -11,21 +11,21 @@ namespace Autodesk.Pelvotor.Api.Interop.ComApiDynamicAx
     /// </summary>
     public class _InwControlEvents_OnFileErrorEvent
     {
-        public int file_error;
+        public nwEFileError file_error;
 
         public _InwControlEvents_OnFileErrorEvent(int file_error)
         {
-            this.file_error = file_error;
+            this.file_error = (nwEFileError)file_error;
         }
     }
 
     public class _InwControlEvents_OnSecurityErrorEvent
     {
-        public int security_error;
+        public nwESecurityError security_error;
 
         public _InwControlEvents_OnSecurityErrorEvent(int security_error)
         {
-            this.security_error = security_error;
+            this.security_error = (nwESecurityError)security_error;
         }
     }
 
@@ -354,9 +354,9 @@ namespace Autodesk.Pelvotor.Api.Interop.ComApiDynamicAx
         /// it is also passed as the sender, so handlers see the host control rather than this
         /// multicaster.
         /// </summary>
-        private AxnwControlMDI parent;
+        private AxnwControlSDI parent;
 
-        public AxnwControlMDIEventMulticaster(AxnwControlMDI parent)
+        public AxnwControlMDIEventMulticaster(AxnwControlSDI parent)
         {
             this.parent = parent;
         }
