@@ -3,6 +3,9 @@ using System.Windows.Forms;
 
 namespace BriviRel
 {
+   delegate void SetTextDelegate(string str);
+   delegate void SetValueDelegate(int val);
+
    unsafe class StautsProgressBar : ProgressBar
    {
       public void SetValue(int val)
@@ -34,6 +37,14 @@ namespace BriviRel
       public void SetText(string str)
       {
          this.Text = str;
+      }
+
+      /// <summary>
+      /// The Cancel button's handler: raises the cancel flag that the export reads.
+      /// </summary>
+      public void Cancel(object sender, System.EventArgs e)
+      {
+         m_state->m_cancelled = true;
       }
    }
 }
