@@ -516,12 +516,12 @@ namespace Autodesk.Pelvotor.ARX
         {
             // Each navigation button only changes the viewer's paradigm for the current view.
             // Nothing is stored per document apart from the viewpoint captured on deactivation.
-            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_FORWARD;
+            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_WALK;
         }
 
         private void look_around_Click(object sender, EventArgs e)
         {
-            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_CENTRAL;
+            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_SWIVEL;
         }
 
         private void zoom_Click(object sender, EventArgs e)
@@ -531,17 +531,17 @@ namespace Autodesk.Pelvotor.ARX
 
         private void zoom_box_Click(object sender, EventArgs e)
         {
-            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_ZOOM_WINDOW;
+            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_ZOOM_BOX;
         }
 
         private void pan_Click(object sender, EventArgs e)
         {
-            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_PAN;
+            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_PAN_LOCAL;
         }
 
         private void orbit_Click(object sender, EventArgs e)
         {
-            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_ORBIT;
+            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_ORBIT_WORLD;
         }
 
         private void examine_Click(object sender, EventArgs e)
@@ -551,7 +551,7 @@ namespace Autodesk.Pelvotor.ARX
 
         private void fly_Click(object sender, EventArgs e)
         {
-            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_FREE_LOCAL;
+            axnwControl.CtlState.CurrentView.ViewPoint.Paradigm = Autodesk.Pelvotor.Api.Interop.ComApiDynamic.nwEParadigm.eParadigm_FLY;
         }
 
         private void turntable_Click(object sender, EventArgs e)

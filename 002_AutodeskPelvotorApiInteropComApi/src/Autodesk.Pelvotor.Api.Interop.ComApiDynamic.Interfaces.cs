@@ -82,11 +82,117 @@ namespace Autodesk.Pelvotor.Api.Interop.ComApiDynamic
     {
     }
 
+    /// <summary>
+    /// The viewer's state: its current view, and the factory of the objects the viewer makes.
+    /// </summary>
     [ComImport]
     [Guid("88CF6E0E-FC3F-4DF7-B560-3C26FF3BC173")]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface InwOpState
     {
+        InwOpView CurrentView { get; }
+
+        void ViewAll();
+
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object ObjectFactory([In] nwEObjectType eType, [In][MarshalAs(UnmanagedType.Struct)][Optional] object ovReserved1, [In][MarshalAs(UnmanagedType.Struct)][Optional] object ovReserved2);
+    }
+
+    [ComImport]
+    [Guid("0C1D3C4A-58E1-4B7B-9F0E-2D6A8B51C7E3")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface InwOpView
+    {
+        InwNvViewPoint ViewPoint { get; }
+    }
+
+    /// <summary>
+    /// A live viewpoint: what is set on it, or on its camera, changes the view at once.
+    /// </summary>
+    [ComImport]
+    [Guid("6E2B9F7D-3A4C-4E15-8B6D-91F0C2A4D5B8")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface InwNvViewPoint
+    {
+        nwEParadigm Paradigm { get; set; }
+
+        InwNvCamera Camera { get; }
+    }
+
+    [ComImport]
+    [Guid("B4A7E2C9-1D6F-4A38-A5E0-7C3B9D2F8E16")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface InwNvCamera
+    {
+        nwEProjection Projection { get; set; }
+
+        /// <summary>
+        /// The eye point.
+        /// </summary>
+        InwLPos3f Position { get; set; }
+
+        /// <summary>
+        /// The direction the camera looks in.
+        /// </summary>
+        InwLUnitVec3f ViewDirection { get; set; }
+    }
+
+    [ComImport]
+    [Guid("D93F5A1E-7B28-4C6D-8E4A-5F1C0B7D2A39")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface InwLPos3f
+    {
+        double X { get; }
+
+        double Y { get; }
+
+        double Z { get; }
+
+        void SetValue([In] double x, [In] double y, [In] double z);
+    }
+
+    /// <summary>
+    /// SetValue scales the given vector to unit length.
+    /// </summary>
+    [ComImport]
+    [Guid("2F8C6D4B-9E1A-4B57-B3C8-0A6E5D7F1C42")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface InwLUnitVec3f
+    {
+        double X { get; }
+
+        double Y { get; }
+
+        double Z { get; }
+
+        void SetValue([In] double x, [In] double y, [In] double z);
+    }
+
+    /// <summary>
+    /// The viewer's string resources, and its temporary files.
+    /// </summary>
+    [ComImport]
+    [Guid("8A5E1F3C-6B2D-4D9A-A7F4-3E0C9B1D6F58")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface InwUResource
+    {
+        /// <summary>
+        /// Loads the string resources found in the folder.
+        /// </summary>
+        void AddStrings([In][MarshalAs(UnmanagedType.BStr)] string folder, [In][MarshalAs(UnmanagedType.Struct)][Optional] object ovReserved1, [In][MarshalAs(UnmanagedType.Struct)][Optional] object ovReserved2);
+
+        /// <summary>
+        /// The text of the key, or default_text where no resource holds the key.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string FindString([In][MarshalAs(UnmanagedType.BStr)] string key, [In][MarshalAs(UnmanagedType.BStr)] string default_text);
+
+        /// <summary>
+        /// A path for a temporary file named after base_name with the extension; options such as
+        /// *AUTODELETE* say what becomes of the file.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string MakeTempFileName([In][MarshalAs(UnmanagedType.BStr)] string base_name, [In][MarshalAs(UnmanagedType.BStr)] string extension, [In][MarshalAs(UnmanagedType.BStr)] string options);
     }
 
     [ComImport]
