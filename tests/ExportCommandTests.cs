@@ -110,6 +110,29 @@ public class ExportCommandTests
     }
 
     [Fact]
+    public void TheSettingsChooseTheUnitAndWhetherElementsCarryProperties()
+    {
+        string config = typeof(LcRevitExportCommand).Assembly.Location + ".config";
+        string settings = File.ReadAllText(config);
+        File.WriteAllText(config, settings.Replace("eNWC_LINEAR_METERS", "eNWC_LINEAR_FEET").Replace("\"true\"", "\"false\""));
+        try
+        {
+            Document document = NewDocument(new Element { Name = "Bare" });
+
+            string message;
+            Assert.Equal(Result.Succeeded, Run(document, out message));
+
+            string written = Path.ChangeExtension(document.PathName, "nwc");
+            Assert.Equal(string.Join(Environment.NewLine, "units eNWC_LINEAR_FEET", "group No Level", "  node Bare", ""), File.ReadAllText(written));
+            File.Delete(written);
+        }
+        finally
+        {
+            File.WriteAllText(config, settings);
+        }
+    }
+
+    [Fact]
     public void CancelPressedDuringTheExportWritesNoFile()
     {
         Document document = NewDocument(new CancellingElement { Name = "First" }, new Element { Name = "Second" });
