@@ -403,10 +403,10 @@ namespace Autodesk.Pelvotor.ARX
             }
             finally
             {
-                // This is set in finally, so it is raised even when the document check above
-                // fails. In that case no nwcout was sent and the flag stays raised until a later
-                // nwcout ends.
-                m_sync_begun = true;
+                // This is set in finally, but raised only when the document check above passed.
+                // With no drawing window no nwcout was sent, and a later nwcout run by hand must
+                // not have FILEDIA switched off by a sync that has no document to restore it.
+                m_sync_begun = m_doc != null && m_doc.Window != null;
             }
         }
 
