@@ -19,11 +19,11 @@ namespace BriviRel
       /// Keyed by the object's runtime type, not by the object itself; a null argument throws at
       /// GetType.
       /// </summary>
-      public List<Field> GetFields(object type)
+      public List<Field> GetFields(object instance)
       {
          List<Field> fields = null;
 
-         Type currtype = type.GetType();
+         Type currtype = instance.GetType();
          if (!cache.TryGetValue(currtype, out fields))
          {
             //save on temporal list.

@@ -99,7 +99,7 @@ namespace BriviRel
          properties = new PropertyAttribute();
          m_state.CachePropertyAttribute.Add(element, properties);
          LcNwcAttribute__Handle* attribute = *(LcNwcAttribute__Handle**)properties.Attribute;
-         foreach (Field field in m_state.GetFeildsProperties.GetFields(element))
+         foreach (Field field in m_state.GetFieldsProperties.GetFields(element))
          {
             object value = field.m_method.Invoke(element, null);
             if (value == null)
@@ -175,7 +175,7 @@ namespace BriviRel
          m_status_form = new ProgressForm();
          m_filename_label = new Label();
          m_status = new ProgressLabel();
-         m_progressbar = new StautsProgressBar();
+         m_progressbar = new StatusProgressBar();
          m_cancelbutton = new Button();
 
          m_filename_label.Text = m_filename;

@@ -32,7 +32,7 @@ namespace BriviRel
       ProgressForm         m_status_form;
       Label                m_filename_label;
       ProgressLabel        m_status;
-      StautsProgressBar    m_progressbar;
+      StatusProgressBar    m_progressbar;
       Button               m_cancelbutton;
 
       // State variables

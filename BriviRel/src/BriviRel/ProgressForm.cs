@@ -6,7 +6,7 @@ namespace BriviRel
    delegate void SetTextDelegate(string str);
    delegate void SetValueDelegate(int val);
 
-   unsafe class StautsProgressBar : ProgressBar
+   unsafe class StatusProgressBar : ProgressBar
    {
       public void SetValue(int val)
       {

@@ -145,7 +145,7 @@ namespace BriviRel
       /// </summary>
       public LcLMatrix4f* SharedCoordinateTransform { set { Module1.LcLMatrix4f__operator_assign(m_shared_coordinate_transform, (c.NativeMatrix4d*)value); } }
 
-      public FieldsProperties GetFeildsProperties => m_fields_properties;
+      public FieldsProperties GetFieldsProperties => m_fields_properties;
 
       /// <summary>
       /// Per-key cache of built property attributes; the dictionary is handed out directly, so
