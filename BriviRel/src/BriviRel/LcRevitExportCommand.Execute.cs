@@ -27,7 +27,7 @@ namespace BriviRel
             m_document = m_application.ActiveDocument;
             m_filename = Path.ChangeExtension(m_document.PathName, "nwc");
 
-            m_progress_state = (ProgressState*)Module1.@new((ulong)sizeof(ProgressState));
+            m_progress_state = (ProgressState*)NativeMethods.@new((ulong)sizeof(ProgressState));
             m_progress_state->m_cancelled = false;
             m_event = new AutoResetEvent(false);
             Thread form_thread = new Thread(RunProgressForm);
@@ -36,9 +36,9 @@ namespace BriviRel
             m_event.WaitOne();
 
             m_state = new StateDictionary(m_document);
-            m_scene = Module1.LiNwcSceneCreate();
-            Module1.LiNwcSceneSetLinearUnits(m_scene, StateDictionary.FileUnits());
-            m_level_to_group = (std.NativeLevelGroupMap*)Module1.@new((ulong)sizeof(std.NativeLevelGroupMap));
+            m_scene = NativeMethods.LiNwcSceneCreate();
+            NativeMethods.LiNwcSceneSetLinearUnits(m_scene, StateDictionary.FileUnits());
+            m_level_to_group = (std.NativeLevelGroupMap*)NativeMethods.@new((ulong)sizeof(std.NativeLevelGroupMap));
             m_level_to_group->m_first = null;
 
             SetProgressForm(Path.GetFileName(m_filename));
@@ -54,7 +54,7 @@ namespace BriviRel
                return Result.Cancelled;
 
             fixed (char* filename = m_filename)
-               Module1.LiNwcSceneWriteFile(m_scene, filename);
+               NativeMethods.LiNwcSceneWriteFile(m_scene, filename);
             return Result.Succeeded;
          }
          catch (Exception e)
@@ -70,19 +70,19 @@ namespace BriviRel
 
       void ExportElement(Element element)
       {
-         LcNwcNode__Handle* node = Module1.LiNwcNodeCreate();
+         LcNwcNode__Handle* node = NativeMethods.LiNwcNodeCreate();
          try
          {
             fixed (char* name = element.Name)
-               Module1.LiNwcNodeSetName(node, name);
+               NativeMethods.LiNwcNodeSetName(node, name);
             if (m_state.ExportElementGenericProperties)
-               Module1.LiNwcNodeAddAttribute(node, *(LcNwcAttribute__Handle**)PropertiesOf(element).Attribute);
-            Module1.LiNwcGroupAddNode(GroupOf(element.Level)->m_group, node);
+               NativeMethods.LiNwcNodeAddAttribute(node, *(LcNwcAttribute__Handle**)PropertiesOf(element).Attribute);
+            NativeMethods.LiNwcGroupAddNode(GroupOf(element.Level)->m_group, node);
          }
          finally
          {
             // the group holds its own reference
-            Module1.LiNwcNodeDestroy(node);
+            NativeMethods.LiNwcNodeDestroy(node);
          }
       }
 
@@ -111,19 +111,19 @@ namespace BriviRel
                switch (field.m_type)
                {
                   case LtNwcDataType__tag.eNWC_BOOLEAN:
-                     Module1.LiNwcPropertyAttributeAddBoolean(attribute, name, (bool)value);
+                     NativeMethods.LiNwcPropertyAttributeAddBoolean(attribute, name, (bool)value);
                      break;
                   case LtNwcDataType__tag.eNWC_INT:
-                     Module1.LiNwcPropertyAttributeAddInt(attribute, name, (int)value);
+                     NativeMethods.LiNwcPropertyAttributeAddInt(attribute, name, (int)value);
                      break;
                   case LtNwcDataType__tag.eNWC_REAL:
-                     Module1.LiNwcPropertyAttributeAddReal(attribute, name, (double)value);
+                     NativeMethods.LiNwcPropertyAttributeAddReal(attribute, name, (double)value);
                      break;
                   case LtNwcDataType__tag.eNWC_ENUM:
-                     Module1.LiNwcPropertyAttributeAddEnum(attribute, name, text);
+                     NativeMethods.LiNwcPropertyAttributeAddEnum(attribute, name, text);
                      break;
                   default:
-                     Module1.LiNwcPropertyAttributeAddString(attribute, name, text);
+                     NativeMethods.LiNwcPropertyAttributeAddString(attribute, name, text);
                      break;
                }
             }
@@ -156,13 +156,13 @@ namespace BriviRel
 
       GroupTree* NewGroup(string name, int level_id)
       {
-         GroupTree* tree = (GroupTree*)Module1.@new((ulong)sizeof(GroupTree));
-         tree->m_group = Module1.LiNwcGroupCreate();
+         GroupTree* tree = (GroupTree*)NativeMethods.@new((ulong)sizeof(GroupTree));
+         tree->m_group = NativeMethods.LiNwcGroupCreate();
          tree->m_level_id = level_id;
          tree->m_next = null;
          fixed (char* text = name)
-            Module1.LiNwcNodeSetName(tree->m_group, text);
-         Module1.LiNwcSceneAddNode(m_scene, tree->m_group);
+            NativeMethods.LiNwcNodeSetName(tree->m_group, text);
+         NativeMethods.LiNwcSceneAddNode(m_scene, tree->m_group);
          return tree;
       }
 
@@ -213,7 +213,7 @@ namespace BriviRel
                ReleaseGroup(tree);
                tree = next;
             }
-            Module1.delete(m_level_to_group);
+            NativeMethods.delete(m_level_to_group);
             m_level_to_group = null;
          }
          if (m_no_layer != null)
@@ -223,7 +223,7 @@ namespace BriviRel
          }
          if (m_scene != null)
          {
-            Module1.LiNwcSceneDestroy(m_scene);
+            NativeMethods.LiNwcSceneDestroy(m_scene);
             m_scene = null;
          }
          if (m_state != null)
@@ -233,14 +233,14 @@ namespace BriviRel
             m_state.Dispose();
             m_state = null;
          }
-         Module1.delete(m_progress_state);
+         NativeMethods.delete(m_progress_state);
          m_progress_state = null;
       }
 
       static void ReleaseGroup(GroupTree* tree)
       {
-         Module1.LiNwcNodeDestroy(tree->m_group);
-         Module1.delete(tree);
+         NativeMethods.LiNwcNodeDestroy(tree->m_group);
+         NativeMethods.delete(tree);
       }
    }
 }

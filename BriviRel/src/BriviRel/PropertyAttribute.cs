@@ -14,13 +14,13 @@ namespace BriviRel
       {
          // Raw native allocation of the 8-byte handle slot; if creating the handle throws, the
          // slot is freed and the exception passes on.
-         LcNwcPropertyAttribute* temp = (LcNwcPropertyAttribute*)Module1.@new(8UL);
+         LcNwcPropertyAttribute* temp = (LcNwcPropertyAttribute*)NativeMethods.@new(8UL);
 
          try
          {
             if (temp != null)
             {
-               *(LcNwcAttribute__Handle**)temp = Module1.LiNwcPropertyAttributeCreate();
+               *(LcNwcAttribute__Handle**)temp = NativeMethods.LiNwcPropertyAttributeCreate();
 
                data = temp;
             }
@@ -29,7 +29,7 @@ namespace BriviRel
          }
          catch
          {
-            Module1.delete(temp);
+            NativeMethods.delete(temp);
             throw;
          }
       }
@@ -49,9 +49,9 @@ namespace BriviRel
          {
             LcNwcPropertyAttribute* temp = orig;
 
-            Module1.LiNwcAttributeDestroy(*(LcNwcAttribute__Handle**)temp);
+            NativeMethods.LiNwcAttributeDestroy(*(LcNwcAttribute__Handle**)temp);
 
-            Module1.delete(temp);
+            NativeMethods.delete(temp);
          }
       }
 
@@ -67,9 +67,9 @@ namespace BriviRel
             if (orig != null)
             {
                LcNwcPropertyAttribute* temp = orig;
-               Module1.LcNwcPropertyAttribute__Dtor(temp);
+               NativeMethods.LcNwcPropertyAttribute__Dtor(temp);
 
-               Module1.delete(temp);
+               NativeMethods.delete(temp);
             }
          }
          else

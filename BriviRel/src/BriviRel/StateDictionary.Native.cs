@@ -23,12 +23,12 @@ namespace BriviRel
          m_fields_properties = new FieldsProperties();
          m_dic_property_attribute = new Dictionary<object, PropertyAttribute>();
 
-         m_warnings = (RevitWarnings*)Module1.@new((ulong)sizeof(RevitWarnings));
+         m_warnings = (RevitWarnings*)NativeMethods.@new((ulong)sizeof(RevitWarnings));
          m_warnings->m_count = 0;
          m_warnings->m_items = null;
          m_warnings->m_element_ids = null;
 
-         m_shared_coordinate_transform = (LcLMatrix4f*)Module1.@new(128UL);
+         m_shared_coordinate_transform = (LcLMatrix4f*)NativeMethods.@new(128UL);
       }
 
       /// <summary>
@@ -46,12 +46,12 @@ namespace BriviRel
       {
          if (m_warnings != null)
          {
-            Module1.delete(m_warnings->m_items);
-            Module1.delete(m_warnings->m_element_ids);
-            Module1.delete(m_warnings);
+            NativeMethods.delete(m_warnings->m_items);
+            NativeMethods.delete(m_warnings->m_element_ids);
+            NativeMethods.delete(m_warnings);
             m_warnings = null;
          }
-         Module1.delete(m_shared_coordinate_transform);
+         NativeMethods.delete(m_shared_coordinate_transform);
          m_shared_coordinate_transform = null;
       }
    }

@@ -143,7 +143,7 @@ namespace BriviRel
       /// Write-only; copies the given matrix into the buffer this class already owns instead of
       /// storing the caller's pointer, so the caller keeps ownership of its matrix.
       /// </summary>
-      public LcLMatrix4f* SharedCoordinateTransform { set { Module1.LcLMatrix4f__operator_assign(m_shared_coordinate_transform, (c.NativeMatrix4d*)value); } }
+      public LcLMatrix4f* SharedCoordinateTransform { set { NativeMethods.LcLMatrix4f__operator_assign(m_shared_coordinate_transform, (c.NativeMatrix4d*)value); } }
 
       public FieldsProperties GetFieldsProperties => m_fields_properties;
 
@@ -160,7 +160,7 @@ namespace BriviRel
 
       public void AddWarning(std.NativeWarningItem* warning, int elem_id)
       {
-         Module1.RevitWarnings_AddWarning(m_warnings, warning, elem_id);
+         NativeMethods.RevitWarnings_AddWarning(m_warnings, warning, elem_id);
       }
 
       /// <summary>
@@ -171,7 +171,7 @@ namespace BriviRel
       {
          LtNwcLinearUnits__tag file_units = FileUnits();
 
-         return Module1.LiNwcSceneConvertLinearUnit(1.0, LtNwcLinearUnits__tag.eNWC_LINEAR_FEET, file_units);
+         return NativeMethods.LiNwcSceneConvertLinearUnit(1.0, LtNwcLinearUnits__tag.eNWC_LINEAR_FEET, file_units);
       }
 
       /// <summary>
@@ -181,7 +181,7 @@ namespace BriviRel
       {
          LtNwcLinearUnits__tag file_units = FileUnits();
 
-         return Module1.LiNwcSceneGetLinearUnitAbbreviation(file_units);
+         return NativeMethods.LiNwcSceneGetLinearUnitAbbreviation(file_units);
       }
 
       public bool ExportRoomAttribute

@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 using Autodesk.Revit;
 
-using Def = Module1;
-
 #region Class C++ revit-types
 /// <summary>
 /// Opaque native layouts: Size fixes the byte count seen by native code, and the single field only
@@ -50,7 +48,7 @@ unsafe struct LcLMatrix4f
    /// </summary>
    public static void CopyFrom(LcLMatrix4f* target, LcLMatrix4f* source)
    {
-      Def.LcLMatrix4f__operator_assign(target, (c.NativeMatrix4d*)source);
+      NativeMethods.LcLMatrix4f__operator_assign(target, (c.NativeMatrix4d*)source);
    }
 }
 
@@ -130,7 +128,7 @@ unsafe struct LcNwcNode
    public static void CopyFrom(LcNwcNode* target, LcNwcNode* source)
    {
       LcNwcNode__Handle* sourceHandle = *(LcNwcNode__Handle**)source;
-      *(LcNwcNode__Handle**)target = Def.LiNwcNodeCreateRef(sourceHandle);
+      *(LcNwcNode__Handle**)target = NativeMethods.LiNwcNodeCreateRef(sourceHandle);
    }
 
    /// <summary>
@@ -139,7 +137,7 @@ unsafe struct LcNwcNode
    /// </summary>
    public static void Release(LcNwcNode* node)
    {
-      Def.LiNwcNodeDestroy(*(LcNwcNode__Handle**)node);
+      NativeMethods.LiNwcNodeDestroy(*(LcNwcNode__Handle**)node);
    }
 }
 
@@ -155,7 +153,7 @@ unsafe struct LcNwcPropertyAttribute
    public static void CopyFrom(LcNwcPropertyAttribute* target, LcNwcPropertyAttribute* source)
    {
       LcNwcAttribute__Handle* sourceHandle = *(LcNwcAttribute__Handle**)source;
-      *(LcNwcAttribute__Handle**)target = Def.LiNwcAttributeCreateRef(sourceHandle);
+      *(LcNwcAttribute__Handle**)target = NativeMethods.LiNwcAttributeCreateRef(sourceHandle);
    }
 
    /// <summary>
@@ -163,7 +161,7 @@ unsafe struct LcNwcPropertyAttribute
    /// </summary>
    public static void Release(LcNwcPropertyAttribute* attribute)
    {
-      Def.LiNwcAttributeDestroy(*(LcNwcAttribute__Handle**)attribute);
+      NativeMethods.LiNwcAttributeDestroy(*(LcNwcAttribute__Handle**)attribute);
    }
 }
 

@@ -1,7 +1,7 @@
 /// <summary>
 /// The exporter's own native helpers; the scene library's functions are the other part of this class.
 /// </summary>
-unsafe static partial class Module1
+unsafe static partial class NativeMethods
 {
    /// <summary>
    /// Appends the warning and its element id, growing both arrays by one.

@@ -9,7 +9,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 
-unsafe static partial class Module1
+unsafe static partial class NativeMethods
 {
    /// <summary>
    /// What a handle stands for. A CreateRef adds a reference, a Destroy drops one, and at zero the
