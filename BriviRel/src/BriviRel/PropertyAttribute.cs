@@ -14,7 +14,7 @@ namespace BriviRel
       {
          // Raw native allocation of the 8-byte handle slot; if creating the handle throws, the
          // slot is freed and the exception passes on.
-         LcNwcPropertyAttribute* temp = (LcNwcPropertyAttribute*)NativeMethods.@new(8UL);
+         LcNwcPropertyAttribute* temp = (LcNwcPropertyAttribute*)NativeMethods.@new((ulong)sizeof(LcNwcPropertyAttribute));
 
          try
          {
@@ -41,17 +41,13 @@ namespace BriviRel
       /// <summary>
       /// Finalizer path: destroys the handle, then frees the slot.
       /// </summary>
-      void LcRestore()
+      void Release()
       {
-         LcNwcPropertyAttribute* orig = data;
-
-         if (orig != null)
+         if (data != null)
          {
-            LcNwcPropertyAttribute* temp = orig;
+            NativeMethods.LiNwcAttributeDestroy(*(LcNwcAttribute__Handle**)data);
 
-            NativeMethods.LiNwcAttributeDestroy(*(LcNwcAttribute__Handle**)temp);
-
-            NativeMethods.delete(temp);
+            NativeMethods.delete(data);
          }
       }
 
@@ -63,18 +59,16 @@ namespace BriviRel
       {
          if (disposing)
          {
-            LcNwcPropertyAttribute* orig = data;
-            if (orig != null)
+            if (data != null)
             {
-               LcNwcPropertyAttribute* temp = orig;
-               NativeMethods.LcNwcPropertyAttribute__Dtor(temp);
+               NativeMethods.LcNwcPropertyAttribute__Dtor(data);
 
-               NativeMethods.delete(temp);
+               NativeMethods.delete(data);
             }
          }
          else
          {
-            LcRestore();
+            Release();
          }
       }
 

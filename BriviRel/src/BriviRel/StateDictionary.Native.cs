@@ -28,7 +28,7 @@ namespace BriviRel
          m_warnings->m_items = null;
          m_warnings->m_element_ids = null;
 
-         m_shared_coordinate_transform = (LcLMatrix4f*)NativeMethods.@new(128UL);
+         m_shared_coordinate_transform = (LcLMatrix4f*)NativeMethods.@new((ulong)sizeof(LcLMatrix4f));
       }
 
       /// <summary>

@@ -207,7 +207,7 @@ namespace BriviRel
          Dispose(false);
       }
 
-      private void LcRestore()
+      private void Release()
       {
          ReleaseNative();
       }
@@ -220,7 +220,7 @@ namespace BriviRel
       {
          if (disposing)
          {
-            LcRestore();
+            Release();
          }
          else
          {
