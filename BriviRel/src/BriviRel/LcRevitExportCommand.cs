@@ -49,8 +49,7 @@ namespace BriviRel
       {
          if (m_status_form.InvokeRequired)
          {
-            SetTextDelegate ProgressFormDel = new SetTextDelegate(m_status_form.SetText);
-            this.m_status_form.Invoke(ProgressFormDel, new object[] { str });
+            this.m_status_form.Invoke(new SetTextDelegate(m_status_form.SetText), new object[] { str });
          }
          else
          {
@@ -62,8 +61,7 @@ namespace BriviRel
       {
          if (this.m_status.InvokeRequired)
          {
-            SetTextDelegate ProgressLabelDel = new SetTextDelegate(m_status.SetText);
-            this.m_status.Invoke(ProgressLabelDel, new object[] { str });
+            this.m_status.Invoke(new SetTextDelegate(m_status.SetText), new object[] { str });
          }
          else
          {
@@ -78,8 +76,7 @@ namespace BriviRel
       {
          if (this.m_progressbar.InvokeRequired)
          {
-            SetValueDelegate ProgressBarDel = new SetValueDelegate(m_progressbar.SetValue);
-            this.m_progressbar.Invoke(ProgressBarDel, new object[] { val });
+            this.m_progressbar.Invoke(new SetValueDelegate(m_progressbar.SetValue), new object[] { val });
          }
          else
          {
